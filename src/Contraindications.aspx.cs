@@ -7,8 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using SecondOpinion;
-using MediaFuture.IO;
-using MediaFuture.Web.FormInput;
+using LanraZo.Web.FormInput;
 
 namespace StrokeProtocolV2
 {

@@ -6,10 +6,8 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 
 using SecondOpinion;
-using MediaFuture.IO;
-using MediaFuture.Web.FormInput;
+using LanraZo.Web.FormInput;
 using StrokeProtocolV2;
-using MediaFuture;
 
 namespace StrokeProtocolV2
 {
@@ -32,12 +30,11 @@ namespace StrokeProtocolV2
             // failure partway leaves earlier rows in place.
             using (var scope = new SecondOpinion.UnitOfWorkScope())
             {
-                // Stays null when the assembly row already exists, so document types created on a
-                // later run would have no PAssembly link.
-                PAssembly p = null;
+                // The existing assembly row, so document types created on a later run link to it too.
+                PAssembly p = scope.DbContext.PAssemblys.FirstOrDefault(a => a.Namespece == "StrokeProtocolV2");
 
                 //Add the DocumentType and assembly to the database
-                if (!scope.DbContext.PAssemblys.Any(a => a.Namespece == "StrokeProtocolV2"))
+                if (p == null)
                 {
                     // The existence check above keys on Namespece, so this value must stay equal
                     // to the one tested.

@@ -95,7 +95,7 @@ namespace StrokeProtocolV2
             {
                 if (Document != null)
                 {
-                    StrokeProtocolV2.Thrombolysis thrombolysis = uow.DbContext.Thrombolyses.Where(e => e.DocumentID == DocumentID).FirstOrDefault();
+                    Thrombolysis thrombolysis = uow.DbContext.Thrombolyses.Where(e => e.DocumentID == DocumentID).FirstOrDefault();
                     if (thrombolysis != null)
                     {
                         StringBuilder sb = new StringBuilder();
@@ -103,14 +103,14 @@ namespace StrokeProtocolV2
 
                         switch (thrombolysis.Treatment)
                         {
-                            case (int)StrokeProtocolV2.Treatment.Treat:
+                            case (int)Treatment.Treat:
                                 rbTreat.Checked = true;
                                 sb.Append("$('.lblThrombolysisStatus').text('Treat');");
                                 sb.Append("$('.tdThrombolysisStatus').css('background-color', 'green');");
                                 sb.Append("$('.lblSinceSeenWell').css('display', 'none');");
                                 sb.Append("$('.lblSinceEDArrival').css('display', 'none');");
                                 break;
-                            case (int)StrokeProtocolV2.Treatment.DoNotTreat:
+                            case (int)Treatment.DoNotTreat:
                                 rbDontTreat.Checked = true;
                                 sb.Append("$('.lblThrombolysisStatus').text('Do Not Treat');");
                                 sb.Append("$('.tdThrombolysisStatus').css('background-color', 'red');");
@@ -197,17 +197,17 @@ namespace StrokeProtocolV2
             {
                 if (Document != null)
                 {
-                    StrokeProtocolV2.Thrombolysis thrombolysis = uow.DbContext.Thrombolyses.Where(e => e.DocumentID == Document.DocumentID).FirstOrDefault();
+                    Thrombolysis thrombolysis = uow.DbContext.Thrombolyses.Where(e => e.DocumentID == Document.DocumentID).FirstOrDefault();
 
                     if (thrombolysis == null)
                     {
-                        thrombolysis = uow.DbContext.Create<StrokeProtocolV2.Thrombolysis>();
+                        thrombolysis = uow.DbContext.Create<Thrombolysis>();
                         thrombolysis.DocumentID = Document.DocumentID;
                         uow.DbContext.Add(thrombolysis);
                     }
 
 
-                    thrombolysis.Treatment = rbTreat.Checked ? (int)StrokeProtocolV2.Treatment.Treat : (rbDontTreat.Checked ? (int)StrokeProtocolV2.Treatment.DoNotTreat : (int)StrokeProtocolV2.Treatment.None);
+                    thrombolysis.Treatment = rbTreat.Checked ? (int)Treatment.Treat : (rbDontTreat.Checked ? (int)Treatment.DoNotTreat : (int)Treatment.None);
 
                     thrombolysis.ConsultationID = ConsultationID;
 

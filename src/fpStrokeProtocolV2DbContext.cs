@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SecondOpinion;
-using MediaFuture;
 using System.Data;
 using System.Data.Entity;
-using System.Data.Objects;
-using System.Data.Metadata.Edm;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Infrastructure;
 
 namespace StrokeProtocolV2
@@ -26,6 +25,9 @@ namespace StrokeProtocolV2
         public DbSet<Registration> Registrations                                    {get; set;}
 
         public DbSet<Thrombolysis> Thrombolyses { get; set; }
+        public DbSet<Document> Documents { get; set; }
+        public DbSet<Consultation> Consultations { get; set; }
+        public DbSet<Specialty> Specialties { get; set; }
         IQueryable<StrokeProtocolV2> IfpStrokeProtocolV2DbContext.StrokeProtocolV2s { get { return StrokeProtocolV2s; } }
         IQueryable<Examination> IfpStrokeProtocolV2DbContext.Examinations { get { return Examinations; } }
         IQueryable<MedicalHisotry> IfpStrokeProtocolV2DbContext.MedicalHisotries { get { return MedicalHisotries; } }

@@ -1,0 +1,9 @@
+namespace StrokeProtocolV2
+{
+    public enum Treatment
+    {
+        None,
+        Treat,
+        DoNotTreat
+    }
+}
