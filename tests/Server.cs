@@ -84,7 +84,7 @@ namespace StrokeProtocolV2.Tests
             {
                 string a = input.Groups[1].Value, type = Attr(a, "type");
                 if (type != "submit" && (type != "checkbox" && type != "radio" || a.Contains("checked=\"checked\"")))
-                    form[Attr(a, "name")] = Attr(a, "value") ?? "";
+                    form[Attr(a, "name")] = Attr(a, "value") ?? (type == "checkbox" ? "on" : "");
             }
             foreach (Match area in Regex.Matches(Page, "<textarea name=\"([^\"]*)\"[^>]*>\r?\n?(.*?)</textarea>", RegexOptions.Singleline))
                 form[area.Groups[1].Value] = HttpUtility.HtmlDecode(area.Groups[2].Value);
