@@ -25,9 +25,11 @@ namespace Stubs
         {
             public DbProviderFactory ResolveProviderFactory(DbConnection connection)
             {
+                if (connection is SQLiteConnection)
+                    return SQLiteFactory.Instance;
                 if (connection is EntityConnection)
                     return EntityProviderFactory.Instance;
-                return SQLiteFactory.Instance;
+                return DbProviderFactories.GetFactory(connection);
             }
         }
     }
