@@ -37,7 +37,6 @@ namespace StrokeProtocolV2.Tests
             });
             process.StandardOutput.ReadLine();
             Root = "http://127.0.0.1:" + port + "/";
-            AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(AppRoot, "App_Data"));
         }
 
         public void Dispose()
