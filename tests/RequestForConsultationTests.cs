@@ -9,13 +9,12 @@ namespace StrokeProtocolV2.Tests
         [Fact]
         public void ShowsTheNotificationReferralSiteAuthorDateAndConsultation()
         {
-            Sql("insert into registration (DocumentID, PatientID, NotifiedBy, NotifiedDT) values (1, 1, 'Dr <Who>', '2026-12-01 08:45:00')");
             Sql("insert into consultation (ConsultationID, CreatedDt, UpdatedDt, Complete, Body) values (5, '2026-12-01 10:00:00', '2026-12-01 10:00:00', 1, '<p>Give alteplase</p>')");
             Sql("insert into thrombolysis (DocumentID, Treatment, ConsultationID) values (1, 1, 5)");
 
             Get("requestForConsultation.aspx?id=1");
 
-            Assert.Contains(">Dr &lt;Who&gt;</span>", Page);
+            Assert.Contains(">Dr Jones &amp; ED triage</span>", Page);
             Assert.Equal("2026-12-01 08:45", Text("lblNotificationAt"));
             Assert.Contains(">Sudden weakness of the left arm &lt;since 08:00&gt;</span>", Page);
             Assert.Equal("General Hospital", Text("lblConsultTo"));
@@ -27,6 +26,7 @@ namespace StrokeProtocolV2.Tests
         [Fact]
         public void LeavesTheNotificationEmptyWithoutARegistration()
         {
+            Sql("delete from registration");
             Get("requestForConsultation.aspx?id=1");
 
             Assert.Equal("", Text("lblNotifiedBy"));

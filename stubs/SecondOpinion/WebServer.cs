@@ -24,17 +24,18 @@ namespace Stubs
         }
 
         /// <summary>
-        /// Makes the database file from the host's tables and sample (host.sql) and the plug-in's
-        /// App_Data/*.sql.
+        /// Makes the database file from the plug-in's App_Data/*.sql and the host's tables and
+        /// sample (host.sql).
         /// </summary>
         public static void CreateDatabase(string appRoot, string file)
         {
             using (var connection = new SQLiteConnection("Data Source=" + file))
             {
                 connection.Open();
-                string sql = new StreamReader(typeof(WebServer).Assembly.GetManifestResourceStream("host.sql")).ReadToEnd();
+                string sql = "";
                 foreach (string script in Directory.GetFiles(Path.Combine(appRoot, "App_Data"), "*.sql"))
                     sql += File.ReadAllText(script);
+                sql += new StreamReader(typeof(WebServer).Assembly.GetManifestResourceStream("host.sql")).ReadToEnd();
                 new SQLiteCommand(sql, connection).ExecuteNonQuery();
             }
         }
