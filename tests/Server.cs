@@ -30,7 +30,7 @@ namespace StrokeProtocolV2.Tests
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            process = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServer.exe") + " " + port + " " + AppRoot)
+            process = Process.Start(new ProcessStartInfo("mono", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WebServer.exe") + " " + port + " \"" + AppRoot + "\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
