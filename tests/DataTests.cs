@@ -19,12 +19,10 @@ namespace StrokeProtocolV2.Tests
         {
             // SQL Server is not on this machine: its version is given rather than asked for.
             DbConfiguration.Loaded += (sender, e) => e.ReplaceService<IManifestTokenResolver>((resolver, key) => new SqlServer2008(resolver));
-        }
-
-        public DataTests(Server server) : base(server)
-        {
             AppDomain.CurrentDomain.SetData("DataDirectory", Path.GetDirectoryName(Server.Database));
         }
+
+        public DataTests(Server server) : base(server) {}
 
         private class SqlServer2008 : IManifestTokenResolver
         {
