@@ -48,7 +48,7 @@ namespace StrokeProtocolV2
             get
             {
                 if (ViewState["site"] == null)
-                    ViewState["site"] = new List<Doctor>();
+                    ViewState["site"] = new Site();
                 return (Site)ViewState["site"];
             }
             set

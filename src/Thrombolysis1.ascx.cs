@@ -247,7 +247,7 @@ namespace StrokeProtocolV2
         }
         private Site site
         {
-            get { if (ViewState["site"] == null) { ViewState["site"] = new List<Site>(); } return (Site)ViewState["site"]; }
+            get { if (ViewState["site"] == null) { ViewState["site"] = new Site(); } return (Site)ViewState["site"]; }
             set { ViewState["site"] = value; }
         }
 

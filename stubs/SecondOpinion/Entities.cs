@@ -112,8 +112,4 @@ namespace SecondOpinion
     {
         public string Body { get; set; }
     }
-
-    public class Doctor
-    {
-    }
 }
