@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Contraindications.aspx.cs" Inherits="StrokeProtocolV2.Contraindications1" %>
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="Contraindications.ascx.cs" Inherits="StrokeProtocolV2.Contraindications1" %>
 <asp:HiddenField ID="hfDateFormat" runat="server" Value="yyyy-MM-dd" />
 <asp:HiddenField ID="hfToLocalTime" runat="server" />
 <asp:Panel ID="pnlRead" runat="server">
