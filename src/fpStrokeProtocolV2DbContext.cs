@@ -85,7 +85,7 @@ namespace StrokeProtocolV2
             // Builds a key from a blank instance only to learn the key property name; only the
             // first key member is used, so composite keys are not covered.
             var idField = oc
-                            .CreateEntityKey(container.BaseEntitySets.First(b => ((EdmType)b.ElementType).Name == itemType.Name).Name, Item)
+                            .CreateEntityKey(container.BaseEntitySets.First(b => b.ElementType.Name == itemType.Name).Name, Item)
                             .EntityKeyValues[0];
             // The id must already be of the key property's type, or SetValue throws.
             itemType.GetProperty(idField.Key).SetValue(Item, id, null);

@@ -17,9 +17,7 @@ namespace StrokeProtocolV2
 
             if (Request["id"] != null)
             {
-                string strDocumentId = "";
-                strDocumentId = Request["id"].ToString();
-                documentId = int.Parse(strDocumentId);
+                documentId = int.Parse(Request["id"]);
                 if (documentId > -1)
                 {
                     int consultationId = -1;
