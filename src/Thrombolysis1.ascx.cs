@@ -70,10 +70,10 @@ namespace StrokeProtocolV2
         protected void Page_Load(object sender, EventArgs e)
         {
             ((_default)Page).EditModeChanged += EditModeChanged;
-            this.TemplateSelected += new TemplateSelectedEventHandler(SelTemplateControl_TemplateSelected);
+            this.TemplateSelected += new TemplateSelectedEventHandler(Thrombolysis1_TemplateSelected);
         }
 
-        void SelTemplateControl_TemplateSelected(object sender, TemplateSelectedEventArgs e)
+        void Thrombolysis1_TemplateSelected(object sender, TemplateSelectedEventArgs e)
         {
             this.txtBody.Text = e.Template.Body;
         }
